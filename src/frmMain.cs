@@ -188,7 +188,7 @@ namespace RobotDesigner
         {
             // MouseDown runs before the caret moves to the click point, so this reads the line the
             // caret was on before the click.
-            int nLine = this.txtDesign.GetLineFromCharIndex(this.txtDesign.GetFirstCharIndexOfCurrentLine());
+            int nLine = this.GetDesignLine();
 
             this.m_nLine = nLine;
             SelectDhLine(nLine);
@@ -211,13 +211,22 @@ namespace RobotDesigner
         }
 
         /// <summary>
+        /// The caret's line in txtDesign, counted from 0. Mono's TextBox.GetLineFromCharIndex counts
+        /// from 1, so the line breaks before the line's first character are counted instead.
+        /// </summary>
+        private int GetDesignLine()
+        {
+            return this.txtDesign.Text.Substring(0, this.txtDesign.GetFirstCharIndexOfCurrentLine()).Count(c => c == '\n');
+        }
+
+        /// <summary>
         /// KeyDown runs before the caret moves, so the target line is predicted. Key value 38 is Up
         /// and 40 is Down, and the line is clamped to the first and last lines. Any other key keeps
         /// the current line.
         /// </summary>
         private void txtDesign_KeyDown(object sender, KeyEventArgs e)
         {
-            int nLine = this.txtDesign.GetLineFromCharIndex(this.txtDesign.GetFirstCharIndexOfCurrentLine());
+            int nLine = this.GetDesignLine();
             // (38=U, 40=D,37=L, 39=R)
             if (e.KeyValue == 38)
             {
@@ -267,8 +276,8 @@ namespace RobotDesigner
 
         /// <summary>
         /// Rewrites design line nLine with one field changed, leaves every other line as typed,
-        /// then redraws. Field order after SeparateArgs is A, D, Theta, Alpha, Axis, Dir, Init,
-        /// Function, matching nDhIndex 0 to 7.
+        /// then redraws. nDhIndex 0 to 7 is A, D, Theta, Alpha, Axis, Dir, Init, Function; after
+        /// SeparateArgs the Function is field 8, behind the group's type 2.
         /// </summary>
         private void ChangeDhLine(int nLine, int nDhIndex, string strVal)
         {
@@ -292,7 +301,7 @@ namespace RobotDesigner
                     string strAxis = getStringValue(4, aStr2);
                     string strDir = getStringValue(5, aStr2);
                     string strInit = getStringValue(6, aStr2);
-                    string str = getStringValue(7, aStr2);
+                    string str = getStringValue(8, aStr2);
 
                     switch (nDhIndex)
                     {
@@ -1202,7 +1211,7 @@ for i in range(5):
             //https://googleapis.github.io/google-cloud-dotnet/docs/Google.Cloud.Speech.V1/
             //https://github.com/GoogleCloudPlatform/dotnet-docs-samples/tree/main/speech/api
 
-            string filePath = "path/to/audio/file.wav";
+            string filePath = "test.wav";
 
             var speechClient = Google.Cloud.Speech.V1.SpeechClient.Create();
             var audioSource = Google.Cloud.Speech.V1.RecognitionAudio.FromFile(filePath);
@@ -1607,12 +1616,11 @@ Disconnect()
         }
 
         /// <summary>
-        /// Combo item n loads example n-1, because item 0 is "None". Items below 7 clear the box
-        /// instead.
+        /// Combo item n loads example n-1, because item 0 is "None". Item 0 clears the box instead.
         /// </summary>
         private void cmbExample_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.cmbExample.SelectedIndex < 7)
+            if (this.cmbExample.SelectedIndex == 0)
             {
                 this.rtxtPython.Text = "";
             }
@@ -1745,7 +1753,7 @@ p.disconnect(physicsClient)
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            int nLine = this.txtDesign.GetLineFromCharIndex(this.txtDesign.GetFirstCharIndexOfCurrentLine());
+            int nLine = this.GetDesignLine();
 
             CDhParam cDh = new CDhParam();
             cDh.InitData();
@@ -1785,12 +1793,22 @@ p.disconnect(physicsClient)
             // Rejoining with "\r\n" keeps the two-character line ends that the joystick selection
             // offset counts on.
             this.txtDesign.Text = string.Join("\r\n", lstNew.ToArray());
-
+            this.MakeSkeleton(true);
         }
 
+        /// <summary>
+        /// Removes the caret line, the counterpart of btnAdd.
+        /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-
+            int nLine = this.GetDesignLine();
+            List<string> lstNew = new List<string>(this.txtDesign.Lines);
+            if (nLine < lstNew.Count)
+            {
+                lstNew.RemoveAt(nLine);
+            }
+            this.txtDesign.Text = string.Join("\r\n", lstNew.ToArray());
+            this.MakeSkeleton(true);
         }
 
 
