@@ -186,8 +186,8 @@ namespace RobotDesigner
 
         private void txtDesign_MouseDown(object sender, MouseEventArgs e)
         {
-            // MouseDown runs before the caret moves to the click point, so this reads the line the
-            // caret was on before the click.
+            // The caret has already moved to the click point when MouseDown runs, so this reads
+            // the clicked line.
             int nLine = this.GetDesignLine();
 
             this.m_nLine = nLine;
@@ -1801,6 +1801,10 @@ p.disconnect(physicsClient)
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            if (this.txtDesign.TextLength == 0)
+            {
+                return;
+            }
             int nLine = this.GetDesignLine();
             List<string> lstNew = new List<string>(this.txtDesign.Lines);
             if (nLine < lstNew.Count)

@@ -32,7 +32,7 @@ namespace RobotDesigner.Tests
         {
             m_CWin.Do(() => Design().Select(Design().GetFirstCharIndexFromLine(nLine), 0));
         }
-        // Picks a line as a second click on it does
+        // Picks a line as a click on it does: the caret moves first
         private void Pick(int nLine)
         {
             Caret(nLine);
