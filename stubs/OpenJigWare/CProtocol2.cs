@@ -2,7 +2,6 @@
 // so the bus is a stand-in that answers on any port and moves a motor at once; the motion socket
 // server, which takes frames from scripts, is real.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
@@ -19,12 +18,9 @@ namespace OpenJigWare
             private const byte _ETX = 0x03;
 
             private bool m_bOpen;
-            private int m_nPort;
             private int m_nBaud;
             private bool m_bTorq;
             private int[] m_anSyncRead = new int[0];
-            // Motor id -> angle in degrees
-            private ConcurrentDictionary<int, float> m_afAngle = new ConcurrentDictionary<int, float>();
             private C3d m_C3d;
 
             private TcpListener m_CListener;
@@ -37,7 +33,6 @@ namespace OpenJigWare
             }
             public void Open(int nPort, int nBaud)
             {
-                m_nPort = nPort;
                 m_nBaud = nBaud;
                 m_bOpen = true;
             }
@@ -181,7 +176,6 @@ namespace OpenJigWare
                 }
                 foreach (KeyValuePair<int, float> CMove in lstMove)
                 {
-                    m_afAngle[CMove.Key] = CMove.Value;
                     if (m_C3d != null)
                     {
                         m_C3d.SetAxisAngle(CMove.Key, CMove.Value);
