@@ -1,5 +1,8 @@
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -96,6 +99,68 @@ namespace RobotDesigner.Tests
             finally
             {
                 Thread.CurrentThread.CurrentCulture = CCulture;
+            }
+        }
+
+        [Fact]
+        public void Closing_StopsTheCameraAndClosesTheBusAndTheSocket()
+        {
+            CProtocol2 CMot = m_CWin.Get<CProtocol2>("m_CMot");
+            m_CWin.Answer("Camera Index", frm => frm.AcceptButton.PerformClick());
+            m_CWin.Call("btnCameraOn_Click");
+            m_CWin.Do(() =>
+            {
+                m_CWin.Get<ComboBox>("cmbCom").Text = "3";
+                m_CWin.Get<ComboBox>("cmbBaud").SelectedIndex = 2;
+            });
+            m_CWin.Call("btnConnect_Click");
+            Assert.True(m_CWin.Get<CCamera>("m_CCam").IsRunning() && CMot.IsOpen());
+            // no script runs, so no python process of the machine is ended
+            m_CWin.Set("m_bPythonRun", false);
+            try
+            {
+                m_CWin.Call("frmMain_FormClosing", m_CWin.m_frmMain, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.False(m_CWin.Get<CCamera>("m_CCam").IsRunning());
+                Assert.False(CMot.IsOpen());
+                Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 5000));
+            }
+            finally
+            {
+                // as the other tests expect the window: camera hidden, bus disconnected, socket open
+                m_CWin.Do(() =>
+                {
+                    m_CWin.Get<Panel>("pnCam").Visible = false;
+                    m_CWin.Get<Button>("btnConnect").Text = "Connect";
+                });
+                m_CWin.Call("btnSock_Open_Click");
+            }
+        }
+
+        [Fact]
+        public void KillProgram_EndsTheProcessesOfThatNameOnly()
+        {
+            // a program of a name that only this test uses, started through a link of another name,
+            // as python runs python3.11: the system names the process by the link
+            string strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(strDir);
+            string strFile = Path.Combine(strDir, "rd_kill_test");
+            File.Copy("/bin/sleep", strFile + "_bin");
+            Process.Start("ln", "-s " + strFile + "_bin " + strFile).WaitForExit();
+            Process CProcess = Process.Start(new ProcessStartInfo(strFile, "30") { UseShellExecute = false });
+            try
+            {
+                CSystem.KillProgram("rd_kill_tes");
+                Assert.False(CProcess.WaitForExit(500));
+                CSystem.KillProgram("rd_kill_test");
+                Assert.True(CProcess.WaitForExit(5000));
+            }
+            finally
+            {
+                if (!CProcess.HasExited)
+                {
+                    CProcess.Kill();
+                }
+                Directory.Delete(strDir, true);
             }
         }
     }

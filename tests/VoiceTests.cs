@@ -46,8 +46,10 @@ namespace RobotDesigner.Tests
             Assert.Equal(abyWav.Length - 46, nData);
 
             Assert.StartsWith("Down\r\nUp\r\nResult ===========> \r\n", strText);
+            // Example 5 ran to its print: the stand-in's empty transcript, an empty line, logged (and shown
+            // live); no traceback, no error, no "Return Null"
             string strResult = strText.Substring(strText.IndexOf("Result"));
-            Assert.True(strResult.Contains("Return Null") || strResult.Contains("openai"), strResult);
+            Assert.Matches(@"^Result ===========> (\r\n){2,3}$", strResult);
         }
 
         [Fact]

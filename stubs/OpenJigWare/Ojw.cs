@@ -3,6 +3,7 @@
 using System;
 using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Threading;
@@ -136,15 +137,21 @@ namespace OpenJigWare
             {
                 return ctrlParent.Controls.Find(strName, true).FirstOrDefault();
             }
+            // Ends every process named strName. Mono names a process by its executable's path, so
+            // where /proc/<pid>/comm exists, the name the system gives is read there.
             public static void KillProgram(string strName)
             {
-                foreach (Process CProcess in Process.GetProcessesByName(strName))
+                foreach (Process CProcess in Process.GetProcesses())
                 {
                     try
                     {
-                        CProcess.Kill();
+                        string strComm = "/proc/" + CProcess.Id + "/comm";
+                        if ((File.Exists(strComm) ? File.ReadAllText(strComm).TrimEnd('\n') : CProcess.ProcessName) == strName)
+                        {
+                            CProcess.Kill();
+                        }
                     }
-                    catch (InvalidOperationException)
+                    catch (Exception ex) when (ex is InvalidOperationException || ex is IOException)
                     {
                         // already ended
                     }
