@@ -306,16 +306,16 @@ namespace RobotDesigner
                     switch (nDhIndex)
                     {
                         case 0:
-                            strA = CConvert.FloatToStr((float)(Math.Round(CConvert.StrToFloat(strA) + fVal)), 3);
+                            strA = CConvert.FloatToStr((float)(Math.Round(CConvert.StrToFloat(strA) + fVal, 3)), 3);
                             break;
                         case 1:
-                            strD = CConvert.FloatToStr((float)(Math.Round(CConvert.StrToFloat(strD) + fVal)), 3);
+                            strD = CConvert.FloatToStr((float)(Math.Round(CConvert.StrToFloat(strD) + fVal, 3)), 3);
                             break;
                         case 2:
-                            strTheta = CConvert.FloatToStr((float)(Math.Round(CConvert.StrToFloat(strTheta) + fVal)), 3);
+                            strTheta = CConvert.FloatToStr((float)(Math.Round(CConvert.StrToFloat(strTheta) + fVal, 3)), 3);
                             break;
                         case 3:
-                            strAlpha = CConvert.FloatToStr((float)(Math.Round(CConvert.StrToFloat(strAlpha) + fVal)), 3);
+                            strAlpha = CConvert.FloatToStr((float)(Math.Round(CConvert.StrToFloat(strAlpha) + fVal, 3)), 3);
                             break;
                         case 4:
                             strAxis = CConvert.IntToStr((int)(Math.Round(fVal)));
@@ -592,7 +592,7 @@ namespace RobotDesigner
 
         /// <summary>
         /// This fires on every keystroke, including when btnAdd resets the box, and each time it
-        /// rewrites line m_nLine.
+        /// rewrites line m_nLine, which btnAdd sets to -1 (no line) while it resets.
         /// </summary>
         private void txtAxis_TextChanged(object sender, EventArgs e)
         {
@@ -768,6 +768,7 @@ for i in range(5):
             this.process.Start();
             // Exited fires only when EnableRaisingEvents is true on the process.
             this.process.Exited += Process_Exited;
+            this.process.EnableRaisingEvents = true;
 
             this.m_nExit = 1;
         }
@@ -780,6 +781,8 @@ for i in range(5):
 
         private async void button1_Click(object sender, EventArgs e)
         {
+            // The receiver runs while the window is open; a second one on the port would fail.
+            this.button1.Enabled = false;
             string url = "http://127.0.0.1:8000/";
             using (var httpListener = new System.Net.HttpListener())
             {
@@ -790,7 +793,7 @@ for i in range(5):
 
                 while (true)
                 {
-                    var context = httpListener.GetContext();
+                    var context = await httpListener.GetContextAsync();
                     var request = context.Request;
                     var response = context.Response;
 
@@ -1770,12 +1773,15 @@ p.disconnect(physicsClient)
             string strNew = MakeDhString(cDh);
 
 
-            // These resets fire the change handlers, which rewrite line m_nLine before the new
-            // line is added.
+            // These resets fire the change handlers; with no line picked meanwhile, they rewrite
+            // none, so the picked line keeps its values.
+            int nPicked = this.m_nLine;
+            this.m_nLine = -1;
             this.cmbInit.SelectedIndex = 0;
             this.cmbDir.SelectedIndex = 0;
             this.txtAxis.Text = "-1";
             this.txtFunction.Text = "-1";
+            this.m_nLine = nPicked;
 
             List<string> lstNew = new List<string>();
             lstNew.Clear();

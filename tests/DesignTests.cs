@@ -130,6 +130,12 @@ namespace RobotDesigner.Tests
             m_CWin.Call("btnPlus_Theta_Click");
             m_CWin.Call("btnMinus_Alpha_Click");
             Assert.Equal("[210,-10,180,0],[-1,0,0]", Lines()[3]);
+
+            // a fractional step is kept
+            m_CWin.Do(() => m_CWin.Get<TextBox>("txtA").Text = "0.5");
+            m_CWin.Call("btnPlus_A_Click");
+            m_CWin.Do(() => m_CWin.Get<TextBox>("txtA").Text = "10");
+            Assert.Equal("[210.5,-10,180,0],[-1,0,0]", Lines()[3]);
         }
 
         [Fact]
@@ -155,7 +161,8 @@ namespace RobotDesigner.Tests
             Caret(3);
             m_CWin.Call("btnAdd_Click");
             string[] aLines = Lines();
-            Assert.Equal("[210,0,90,90],[-1,0,0]", aLines[3]);
+            // the picked line keeps its values when Add resets the fields
+            Assert.Equal("[210,0,90,90],[7,1,1],[2,3]", aLines[3]);
             Assert.Equal("[0,0,0,0],[7,1,1],[2,3] // - Axis7", aLines[4]);
             Assert.Equal("[0,0,0,0],[2,0,0] // - Axis2", aLines[5]);
             Assert.Equal(8, m_C3d.User_GetCnt());

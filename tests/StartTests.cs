@@ -137,6 +137,21 @@ namespace RobotDesigner.Tests
         }
 
         [Fact]
+        public void Button1_AnswersPostedJson_WhileTheWindowStaysLive()
+        {
+            m_CWin.m_frmMain.BeginInvoke(new System.Action(() => m_CWin.Call("button1_Click")));
+            // the window's thread answers again once the click has started the receiver
+            Assert.True(m_CWin.m_frmMain.BeginInvoke(new System.Action(() => { })).AsyncWaitHandle.WaitOne(5000));
+            Assert.False(m_CWin.Do(() => m_CWin.Get<Button>("button1").Enabled));
+            using (System.Net.WebClient CWeb = new System.Net.WebClient())
+            {
+                Assert.Equal("Data received successfully!", CWeb.UploadString("http://127.0.0.1:8000/", "{\"nId\":1}"));
+                Assert.Equal("Data received successfully!", CWeb.UploadString("http://127.0.0.1:8000/", "{\"nId\":2}"));
+            }
+            Assert.True(m_CWin.m_frmMain.BeginInvoke(new System.Action(() => { })).AsyncWaitHandle.WaitOne(5000));
+        }
+
+        [Fact]
         public void KillProgram_EndsTheProcessesOfThatNameOnly()
         {
             // a program of a name that only this test uses, started through a link of another name,
