@@ -574,7 +574,7 @@ namespace RobotDesigner
                     for (int j = 0; j < 6; j++)
                     {
                         Label lb = (Label)CSystem.FindControl(this, "lbJ" + j);
-                        lb.Text = Math.Round((Math.Round(m_aCJoy[i].GetPos(j), 3)), 3).ToString();
+                        lb.Text = Math.Round(m_aCJoy[i].GetPos(j), 3).ToString();
                     }
 
                     // str is reset on every pass and never filled, so this block prints only if
@@ -1603,7 +1603,7 @@ Disconnect()
 
         private void btnPythonOpenFile_Click(object sender, EventArgs e)
         {
-            string path = System.Windows.Forms.Application.StartupPath.ToString();
+            string path = System.Windows.Forms.Application.StartupPath;
             var dialog = new System.Windows.Forms.OpenFileDialog();
             dialog.DefaultExt = "py";
             dialog.Filter = "(python)|*.py";
@@ -1785,7 +1785,7 @@ p.disconnect(physicsClient)
 
             List<string> lstNew = new List<string>();
             lstNew.Clear();
-            lstNew.AddRange(this.txtDesign.Lines.ToArray());
+            lstNew.AddRange(this.txtDesign.Lines);
             if (nLine + 1 < lstNew.Count)
             {
 
@@ -1798,7 +1798,7 @@ p.disconnect(physicsClient)
             }
             // Rejoining with "\r\n" keeps the two-character line ends that the joystick selection
             // offset counts on.
-            this.txtDesign.Text = string.Join("\r\n", lstNew.ToArray());
+            this.txtDesign.Text = string.Join("\r\n", lstNew);
             this.MakeSkeleton(true);
         }
 
@@ -1817,7 +1817,7 @@ p.disconnect(physicsClient)
             {
                 lstNew.RemoveAt(nLine);
             }
-            this.txtDesign.Text = string.Join("\r\n", lstNew.ToArray());
+            this.txtDesign.Text = string.Join("\r\n", lstNew);
             this.MakeSkeleton(true);
         }
 

@@ -101,7 +101,7 @@ namespace OpenJigWare
             // Rounded to nDigits decimals, no trailing zeros
             public static string FloatToStr(float fVal, int nDigits)
             {
-                return Math.Round((double)fVal, nDigits).ToString(CultureInfo.InvariantCulture);
+                return Math.Round(fVal, nDigits).ToString(CultureInfo.InvariantCulture);
             }
             public static string RemoveString(string strVal, string strRemove)
             {
