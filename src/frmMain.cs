@@ -220,15 +220,14 @@ namespace RobotDesigner
         }
 
         /// <summary>
-        /// KeyDown runs before the caret moves, so the target line is predicted. Key value 38 is Up
-        /// and 40 is Down, and the line is clamped to the first and last lines. Any other key keeps
+        /// KeyDown runs before the caret moves, so the target line is predicted. Up and Down move
+        /// it one line, and the line is clamped to the first and last lines. Any other key keeps
         /// the current line.
         /// </summary>
         private void txtDesign_KeyDown(object sender, KeyEventArgs e)
         {
             int nLine = this.GetDesignLine();
-            // (38=U, 40=D,37=L, 39=R)
-            if (e.KeyValue == 38)
+            if (e.KeyCode == Keys.Up)
             {
                 nLine--;
                 if (nLine < 0)
@@ -236,7 +235,7 @@ namespace RobotDesigner
                     nLine = 0;
                 }
             }
-            else if (e.KeyValue == 40)
+            else if (e.KeyCode == Keys.Down)
             {
                 nLine++;
                 if (nLine >= this.txtDesign.Lines.Length)
