@@ -1847,10 +1847,10 @@ p.disconnect(physicsClient)
         /// </summary>
         public string MakeUrdf()
         {
-            // Step 1: Create an XML document for the URDF
+            // Create an XML document for the URDF
             XmlDocument doc = new XmlDocument();
 
-            // Step 2: Create the root <robot> element
+            // Create the root <robot> element
             XmlElement robotElement = doc.CreateElement("robot");
             robotElement.SetAttribute("name", "simple_2dof_arm");
             doc.AppendChild(robotElement);
@@ -1967,7 +1967,7 @@ p.disconnect(physicsClient)
                 return jointElement;
             }
 
-            // Step 3: Add the cylinders and the joints between them
+            // Add the cylinders and the joints between them
             robotElement.AppendChild(CreateLink("base_link", 0.1, 0.1, 1.0, "0 0 0", "0 0 0"));
             robotElement.AppendChild(CreateLink("link1", 0.05, 1.0, 1.0, "0 0 0.1", "0 0 0"));
             robotElement.AppendChild(CreateLink("link2", 0.05, 0.8, 1.0, "0 0 1.0", "0 0 0"));
