@@ -98,9 +98,9 @@ namespace RobotDesigner
             // passed straight to the recorder as a device id.
             for (int device = 0; device < waveInDevices; device++)
             {
-                var g = NAudio.Wave.WaveInEvent.GetCapabilities(device);
-                cmbAudio.Items.Add(g.ProductName);
-                Ojw.printf("Recording device name: [{0}]{1}\r\n", device, g.ProductName);
+                var capabilities = NAudio.Wave.WaveInEvent.GetCapabilities(device);
+                cmbAudio.Items.Add(capabilities.ProductName);
+                Ojw.printf("Recording device name: [{0}]{1}\r\n", device, capabilities.ProductName);
             }
             if (cmbAudio.Items.Count > 0)
             {
@@ -300,7 +300,7 @@ namespace RobotDesigner
                     string strAxis = getStringValue(4, aStr2);
                     string strDir = getStringValue(5, aStr2);
                     string strInit = getStringValue(6, aStr2);
-                    string str = getStringValue(8, aStr2);
+                    string strFunction = getStringValue(8, aStr2);
 
                     switch (nDhIndex)
                     {
@@ -326,14 +326,14 @@ namespace RobotDesigner
                             strInit = CConvert.IntToStr((int)(Math.Round(fVal)));
                             break;
                         case 7:
-                            str = CConvert.IntToStr((int)(Math.Round(fVal)));
+                            strFunction = CConvert.IntToStr((int)(Math.Round(fVal)));
                             break;
                         default:
                             break;
                     }
                     // Only the edited line is rebuilt from stripped fields, so any caption or
                     // comment on that line is dropped. Untouched lines keep theirs.
-                    string strDH = MakeDh(strA, strD, strTheta, strAlpha, strAxis, CConvert.StrToInt(strDir), CConvert.StrToInt(strInit), str);
+                    string strDH = MakeDh(strA, strD, strTheta, strAlpha, strAxis, CConvert.StrToInt(strDir), CConvert.StrToInt(strInit), strFunction);
                     strRet += strDH;
                 }
                 else
@@ -386,10 +386,10 @@ namespace RobotDesigner
         /// -1 default) or 255 adds no third group. For example, A=200, D=0, Theta=90, Alpha=90,
         /// Axis=-1, Dir=0, Init=0, Function=3 gives "[200,0,90,90],[-1,0,0],[2,3]\r\n".
         /// </summary>
-        private string MakeDh(string strA, string strD, string strTheta, string strAlpha, string strAxis, int nDir, int nInit, string strFuntionNumber)
+        private string MakeDh(string strA, string strD, string strTheta, string strAlpha, string strAxis, int nDir, int nInit, string strFunctionNumber)
         {
             string strArg = "";
-            int nFunctionNumber = CConvert.StrToInt(strFuntionNumber, -1);
+            int nFunctionNumber = CConvert.StrToInt(strFunctionNumber, -1);
             if (nFunctionNumber >= 0 && nFunctionNumber != 255)
             {
                 strArg = $"],[2,{nFunctionNumber}";
@@ -491,12 +491,12 @@ namespace RobotDesigner
                             if (this.m_CTmr_D != null)
                             {
                                 this.m_CTmr_D.Set();
-                                float fD = CConvert.StrToFloat(this.txtA.Text);
+                                float fA = CConvert.StrToFloat(this.txtA.Text);
                                 if (fx > 0)
                                 {
-                                    fD = fD * (-1);
+                                    fA = fA * (-1);
                                 }
-                                ChangeDhLine(this.m_nSelected, 0, CConvert.FloatToStr(fD));
+                                ChangeDhLine(this.m_nSelected, 0, CConvert.FloatToStr(fA));
                             }
                             else
                             {
@@ -1076,8 +1076,8 @@ for i in range(5):
                 // The baud table must stay in the same order as the cmbBaud items, because the
                 // index selects from both.
                 int[] aBaud = new int[] { 9600, 57600, 115200, 1000000, 2000000, 3000000, 4000000, 4500000 };
-                int n1 = this.cmbBaud.SelectedIndex;
-                if (n1 < 0)
+                int nBaudIndex = this.cmbBaud.SelectedIndex;
+                if (nBaudIndex < 0)
                 {
                     return;
                 }
@@ -1086,7 +1086,7 @@ for i in range(5):
                 {
                     return;
                 }
-                int nBaud = aBaud[n1];
+                int nBaud = aBaud[nBaudIndex];
 
                 m_CMot.Open(nComport, nBaud);
                 if (m_CMot.IsOpen())
@@ -1832,13 +1832,13 @@ p.disconnect(physicsClient)
             { return; }
 
             int sel = this.rtxtPython.SelectionStart;
-            int n1 = this.rtxtPython.GetLineFromCharIndex(sel);
-            int n2 = sel - this.rtxtPython.GetFirstCharIndexFromLine(n1);
+            int nLine = this.rtxtPython.GetLineFromCharIndex(sel);
+            int nColumn = sel - this.rtxtPython.GetFirstCharIndexFromLine(nLine);
 
 
-            CMessage.Write2(string.Format("Cursor Position: Line {0}, Column {1}\r\n", n1 + 1, n2 + 1));
+            CMessage.Write2(string.Format("Cursor Position: Line {0}, Column {1}\r\n", nLine + 1, nColumn + 1));
             // Recolors the line just below the caret.
-            HighlightPythonSyntax(this.rtxtPython, n1 + 1);
+            HighlightPythonSyntax(this.rtxtPython, nLine + 1);
         }
 
         /// <summary>
